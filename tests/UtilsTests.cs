@@ -58,5 +58,21 @@ namespace Tests
             Assert.Equal("bijes bjesni Bijes Bjesni", Utils.pravopis("bjes bjesni Bjes Bjesni"));
             Assert.Equal("бијес бјесни Бијес Бјесни", Utils.pravopis("бјес бјесни Бјес Бјесни"));
         }
+
+        [Fact]
+        public void PravopisRulesGiveTheRightWords()
+        {
+            Assert.Equal("Ja bih htio", Utils.pravopis("Ja bih htio"));
+            Assert.Equal("Ja bih htio", Utils.pravopis("Ja bi htio"));
+            Assert.Equal("ја бих хтио", Utils.pravopis("ја бих хтио"));
+            Assert.Equal("kabel Kabel", Utils.pravopis("kabal Kabal"));
+            Assert.Equal("кабел Кабел", Utils.pravopis("кабал Кабал"));
+            Assert.Equal("osamnaest dana", Utils.pravopis("osamnest dana"));
+            Assert.Equal("prežu Prežu", Utils.pravopis("prezaju Prezaju"));
+            Assert.Equal("прежу", Utils.pravopis("презају"));
+            Assert.Equal("инјекцију", Utils.pravopis("инекцију"));
+            Assert.Equal("Infarkt Инфаркт", Utils.pravopis("Infrakt Инфракт"));
+            Assert.Equal("Najjednostavniji Најједноставнији", Utils.pravopis("Naj jednostavniji Нај једноставнији"));
+        }
     }
 }

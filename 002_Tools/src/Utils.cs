@@ -584,8 +584,8 @@ namespace Tools
 
             // Replace matches substrings, not whole words. A pattern also matches when it is part
             // of a longer word or phrase.
-            str = str.Replace("ja bi", "ja bih");
-            str = str.Replace("Ja bi", "Ja bih");
+            str = str.Replace("ja bi ", "ja bih ");
+            str = str.Replace("Ja bi ", "Ja bih ");
 
             // Joins a separated form into one word. The inverse kind of rule, such as "Nedaj" →
             // "Ne daj", splits words. Both kinds match anywhere in the text.
@@ -687,7 +687,7 @@ namespace Tools
             str = str.Replace("zamjen", "zamijen");
             str = str.Replace("Zamjen", "Zamijen");
             str = str.Replace("mijesto", "mjesto");
-            str = str.Replace("Мijesto", "Мjesto");
+            str = str.Replace("Mijesto", "Mjesto");
 
             str = str.Replace("spijeh", "spjeh");
             str = str.Replace("spiješ", "spješ");
@@ -921,10 +921,8 @@ namespace Tools
             str = str.Replace("inektira", "injektira");
             str = str.Replace("Inektira", "Injektira");
 
-            // The same lowercase rule is applied twice. The second call finds no remaining
-            // matches, so it has no effect.
             str = str.Replace("infrakt", "infarkt");
-            str = str.Replace("infrakt", "infarkt");
+            str = str.Replace("Infrakt", "Infarkt");
 
             str = str.Replace("inperfekt", "imperfekt");
             str = str.Replace("Inperfekt", "Imperfekt");
@@ -996,9 +994,9 @@ namespace Tools
             str = str.Replace("izvodioc", "izvodilac");
             str = str.Replace("Izvodioc", "Izvodilac");
             str = str.Replace("jednaci", "jednaki");
-            str = str.Replace("Јednaci", "Јednaki");
-            str = str.Replace("kabal", "kabеl");
-            str = str.Replace("Кabal", "Кabеl");
+            str = str.Replace("Jednaci", "Jednaki");
+            str = str.Replace("kabal", "kabel");
+            str = str.Replace("Kabal", "Kabel");
             str = str.Replace("klješta", "kliješta");
             str = str.Replace("Klješta", "Kliješta");
             str = str.Replace("komfiscir", "konfiscir");
@@ -1024,9 +1022,9 @@ namespace Tools
             str = str.Replace("korjen", "korijen");
             str = str.Replace("Korjen", "Korijen");
             str = str.Replace("korupiran", "korumpiran");
-            str = str.Replace("Кorupiran", "Кorumpiran");
+            str = str.Replace("Korupiran", "Korumpiran");
             str = str.Replace("krojti", "krojiti");
-            str = str.Replace("Кrojti", "Krojiti");
+            str = str.Replace("Krojti", "Krojiti");
             str = str.Replace("krščen", "kršten");
             str = str.Replace("Krščen", "Kršten");
             str = str.Replace("kršćen", "kršten");
@@ -1042,7 +1040,7 @@ namespace Tools
             str = str.Replace("manjeviše", "manje - više");
             str = str.Replace("Manjeviše", "Manje - više");
             str = str.Replace("menađer", "menadžer");
-            str = str.Replace("Мenađer", "Menadžer");
+            str = str.Replace("Menađer", "Menadžer");
             str = str.Replace("minutima", "minutama");
             str = str.Replace("Minutima", "Minutama");
             str = str.Replace("mlječni", "mliječni");
@@ -1170,8 +1168,8 @@ namespace Tools
 
             // The "-nest" forms of the numbers eleven to nineteen are each replaced by their
             // "-naest" spelling.
-            str = str.Replace("osamnest", "osamnaesti");
-            str = str.Replace("Osamnest", "Osamnaesti");
+            str = str.Replace("osamnest", "osamnaest");
+            str = str.Replace("Osamnest", "Osamnaest");
             str = str.Replace("jedanest", "jedanaest");
             str = str.Replace("Jedanest", "Jedanaest");
             str = str.Replace("trinest", "trinaest");
@@ -1262,12 +1260,12 @@ namespace Tools
             str = str.Replace("Pretstav", "Predstav");
             str = str.Replace("pretstraža", "predstraža");
             str = str.Replace("Pretstraža", "Predstraža");
-            // "preza" runs before "prezaju", so "prezaju" has already become "prežeju" when the
-            // next rule runs.
-            str = str.Replace("preza", "preže");
-            str = str.Replace("Preza", "Preže");
+            // "prezaju" runs before "preza", which would otherwise have made it "prežeju" by the
+            // time its own rule ran.
             str = str.Replace("prezaju", "prežu");
             str = str.Replace("Prezaju", "Prežu");
+            str = str.Replace("preza", "preže");
+            str = str.Replace("Preza", "Preže");
 
             str = str.Replace("primijenjiva", "primjenjiva");
             str = str.Replace("Primijenjiva", "Primjenjiva");
@@ -1419,7 +1417,7 @@ namespace Tools
             str = str.Replace("županisk", "županijsk");
             str = str.Replace("Županisk", "Županijsk");
             str = str.Replace("naj jednostavnij", "najjednostavnij");
-            str = str.Replace("Naj lakš", "Najjednostavnij");
+            str = str.Replace("Naj jednostavnij", "Najjednostavnij");
 
             // "nezna" becomes "ne zna" wherever it appears, including inside "neznam". So "neznam"
             // is already "ne znam" when the next rule runs.
@@ -1606,8 +1604,8 @@ namespace Tools
             // Cyrillic, in nearly the same order, so the same ordering points apply. Latin rules
             // cannot match Cyrillic text and the reverse is also true, so the two blocks never
             // rewrite each other's output.
-            str = str.Replace("ја би", "ја бих");
-            str = str.Replace("Ја би", "Ја бих");
+            str = str.Replace("ја би ", "ја бих ");
+            str = str.Replace("Ја би ", "Ја бих ");
 
             str = str.Replace("Би сте", "Бисте");
             str = str.Replace("би сте", "бисте");
@@ -1699,7 +1697,7 @@ namespace Tools
             str = str.Replace("замјен", "замијен");
             str = str.Replace("Замјен", "Замијен");
             str = str.Replace("мијесто", "мјесто");
-            str = str.Replace("Mијесто", "Mјесто");
+            str = str.Replace("Мијесто", "Мјесто");
 
             str = str.Replace("спијех", "спјех");
             str = str.Replace("спијеш", "спјеш");
@@ -1907,15 +1905,12 @@ namespace Tools
             str = str.Replace("Имфаркт", "Инфаркт");
             str = str.Replace("инекција", "инјекција");
             str = str.Replace("Инекција", "Инјекција");
-            // "инекци" becomes "ињекци" with "њ". The Latin block and ispravak use "нј" for this
-            // word instead.
-            str = str.Replace("инекци", "ињекци");
-            str = str.Replace("Инекци", "Ињекци");
-            str = str.Replace("инектира", "ињектира");
-            str = str.Replace("Инектира", "Ињектира");
-            // A repeat of the previous line. The second call has no effect.
+            str = str.Replace("инекци", "инјекци");
+            str = str.Replace("Инекци", "Инјекци");
+            str = str.Replace("инектира", "инјектира");
+            str = str.Replace("Инектира", "Инјектира");
             str = str.Replace("инфракт", "инфаркт");
-            str = str.Replace("инфракт", "инфаркт");
+            str = str.Replace("Инфракт", "Инфаркт");
             str = str.Replace("инперфект", "имперфект");
             str = str.Replace("Инперфект", "Имперфект");
             str = str.Replace("инперијалист", "империјалист");
@@ -1967,9 +1962,9 @@ namespace Tools
             str = str.Replace("изводиоц", "изводилац");
             str = str.Replace("Изводиоц", "Изводилац");
             str = str.Replace("једнаци", "једнаки");
-            str = str.Replace("Jеднаци", "Jеднаки");
-            str = str.Replace("кабал", "кабeл");
-            str = str.Replace("Kабал", "Kабeл");
+            str = str.Replace("Једнаци", "Једнаки");
+            str = str.Replace("кабал", "кабел");
+            str = str.Replace("Кабал", "Кабел");
             str = str.Replace("кљешта", "клијешта");
             str = str.Replace("Кљешта", "Клијешта");
             str = str.Replace("комфисцир", "конфисцир");
@@ -1995,9 +1990,9 @@ namespace Tools
             str = str.Replace("корјен", "коријен");
             str = str.Replace("Корјен", "Коријен");
             str = str.Replace("корупиран", "корумпиран");
-            str = str.Replace("Kорупиран", "Kорумпиран");
+            str = str.Replace("Корупиран", "Корумпиран");
             str = str.Replace("кројти", "кројити");
-            str = str.Replace("Kројти", "Кројити");
+            str = str.Replace("Кројти", "Кројити");
             str = str.Replace("кршчен", "крштен");
             str = str.Replace("Кршчен", "Крштен");
             str = str.Replace("кршћен", "крштен");
@@ -2014,7 +2009,7 @@ namespace Tools
             str = str.Replace("Мањевише", "Мање - више");
             // Latin "đ" is written here as "џ", the Cyrillic letter for "dž".
             str = str.Replace("менађер", "менаџер");
-            str = str.Replace("Mенађер", "Менаџер");
+            str = str.Replace("Менађер", "Менаџер");
             str = str.Replace("минутима", "минутама");
             str = str.Replace("Минутима", "Минутама");
             str = str.Replace("мљечни", "млијечни");
@@ -2133,8 +2128,8 @@ namespace Tools
 
             // The "-нест" forms of the numbers eleven to nineteen are each replaced by their
             // "-наест" spelling, as in the Latin block.
-            str = str.Replace("осамнест", "осамнаести");
-            str = str.Replace("Осамнест", "Осамнаести");
+            str = str.Replace("осамнест", "осамнаест");
+            str = str.Replace("Осамнест", "Осамнаест");
             str = str.Replace("једанест", "једанаест");
             str = str.Replace("Једанест", "Једанаест");
             str = str.Replace("тринест", "тринаест");
@@ -2223,10 +2218,10 @@ namespace Tools
             str = str.Replace("Претстав", "Представ");
             str = str.Replace("претстража", "предстража");
             str = str.Replace("Претстража", "Предстража");
-            str = str.Replace("преза", "преже");
-            str = str.Replace("Преза", "Преже");
             str = str.Replace("презају", "прежу");
             str = str.Replace("Презају", "Прежу");
+            str = str.Replace("преза", "преже");
+            str = str.Replace("Преза", "Преже");
 
             str = str.Replace("примијењива", "примјењива");
             str = str.Replace("Примијењива", "Примјењива");
@@ -2372,7 +2367,7 @@ namespace Tools
             str = str.Replace("жупаниск", "жупанијск");
             str = str.Replace("Жупаниск", "Жупанијск");
             str = str.Replace("нај једноставниј", "најједноставниј");
-            str = str.Replace("Нај лакш", "Најједноставниј");
+            str = str.Replace("Нај једноставниј", "Најједноставниј");
 
             // "незна" runs before "незнам", so "незнам" has already become "не знам" when the next
             // rule runs.
