@@ -43,6 +43,7 @@ namespace Tests
             Assert.Equal("инјекција", Utils.ispravak(Utils.LatinicauCirilicuiCirilicauLatinicu("injekcija")));
             Assert.Equal("ИНЈЕКЦИЈА", Utils.ispravak(Utils.LatinicauCirilicuiCirilicauLatinicu("INJEKCIJA")));
             Assert.Equal("надживети", Utils.ispravak(Utils.LatinicauCirilicuiCirilicauLatinicu("nadživeti")));
+            Assert.Equal("менаџер МЕНАЏЕР", Utils.ispravak(Utils.LatinicauCirilicuiCirilicauLatinicu("menadžer MENADŽER")));
         }
 
         [Fact]
@@ -73,6 +74,9 @@ namespace Tests
             Assert.Equal("инјекцију", Utils.pravopis("инекцију"));
             Assert.Equal("Infarkt Инфаркт", Utils.pravopis("Infrakt Инфракт"));
             Assert.Equal("Najjednostavniji Најједноставнији", Utils.pravopis("Naj jednostavniji Нај једноставнији"));
+            Assert.Equal("predati predan предати предан", Utils.pravopis("predati predat предати предат"));
+            Assert.Equal("prezauzet preže презаузет преже", Utils.pravopis("prezauzet preza презаузет преза"));
+            Assert.Equal("neznatan ne znam незнатан не знам", Utils.pravopis("neznatan neznam незнатан незнам"));
         }
     }
 }

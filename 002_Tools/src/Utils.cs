@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace Tools
 {
@@ -491,8 +492,9 @@ namespace Tools
         /// Undoes merges made by Latin-to-Cyrillic conversion in words where n+j or d+ž are
         /// separate letters. For example, "injekcija" converts to "ињекција", and this method turns
         /// it into "инјекција". It works only on Cyrillic text, so it must run after conversion to
-        /// Cyrillic. Each Replace is ordinal and case-sensitive and matches anywhere, including
-        /// inside longer words. A null argument throws at the first Replace.
+        /// Cyrillic. Each rule is ordinal and case-sensitive and matches anywhere, including
+        /// inside longer words, but "наџе" and "НАЏЕ" match only at the start of a word. A null
+        /// argument throws at the first Replace.
         /// </summary>
         public static string ispravak(string str)
         {
@@ -536,11 +538,11 @@ namespace Tools
             str = str.Replace("наџуп", "наджуп");
             str = str.Replace("тањуг", "танјуг");
             str = str.Replace("Тањуг", "Танјуг");
-            // These lowercase fragments carry no prefix restriction. They rewrite any word
-            // containing them, wherever the fragment occurs. For example, "наџе" matches at any
-            // position, not only at the start of a word.
+            // These lowercase fragments rewrite any word containing them, wherever the fragment
+            // occurs, all but "наџе", which matches only at the start of a word, so a loanword such
+            // as "менаџер" keeps its "џ".
             str = str.Replace("аџиве", "адживе");
-            str = str.Replace("наџе", "надже");
+            str = Regex.Replace(str, @"\bнаџе", "надже");
             str = str.Replace("оџиве", "одживе");
             str = str.Replace("оџвака", "оджвака");
             str = str.Replace("оџури", "оджури");
@@ -557,7 +559,7 @@ namespace Tools
             // are handled for that casing.
             str = str.Replace("ТАЊУГ", "ТАНЈУГ");
             str = str.Replace("НАЏИВЕ", "НАДЖИВЕ");
-            str = str.Replace("НАЏЕ", "НАДЖЕ");
+            str = Regex.Replace(str, @"\bНАЏЕ", "НАДЖЕ");
             str = str.Replace("ОЏИВЕ", "ОДЖИВЕ");
             str = str.Replace("ОЏВАКА", "ОДЖВАКА");
             str = str.Replace("ЏУРИ", "ДЖУРИ");
@@ -1242,10 +1244,10 @@ namespace Tools
             str = str.Replace("Pošiljaoc", "Pošiljalac");
             str = str.Replace("precjeni", "precijeni");
             str = str.Replace("Precjeni", "Precijeni");
-            // "predat" is rewritten everywhere it occurs, including inside longer words that begin
-            // with those letters.
-            str = str.Replace("predat", "predan");
-            str = str.Replace("Predat", "Predan");
+            // "predat", "predata" and "predato" become "predan…"; the verb's forms, such as
+            // "predati", stay as they are.
+            str = Regex.Replace(str, @"predat(?=[ao]?\b)", "predan");
+            str = Regex.Replace(str, @"Predat(?=[ao]?\b)", "Predan");
             str = str.Replace("predplat", "pretplat");
             str = str.Replace("Predplat", "Pretplat");
             str = str.Replace("predplaćen", "pretplaćen");
@@ -1260,12 +1262,12 @@ namespace Tools
             str = str.Replace("Pretstav", "Predstav");
             str = str.Replace("pretstraža", "predstraža");
             str = str.Replace("Pretstraža", "Predstraža");
-            // "prezaju" runs before "preza", which would otherwise have made it "prežeju" by the
-            // time its own rule ran.
+            // "preza" matches only at the end of a word, so "prezaju", "prezati" and "prezauzet"
+            // are not made "preže…".
             str = str.Replace("prezaju", "prežu");
             str = str.Replace("Prezaju", "Prežu");
-            str = str.Replace("preza", "preže");
-            str = str.Replace("Preza", "Preže");
+            str = Regex.Replace(str, @"preza\b", "preže");
+            str = Regex.Replace(str, @"Preza\b", "Preže");
 
             str = str.Replace("primijenjiva", "primjenjiva");
             str = str.Replace("Primijenjiva", "Primjenjiva");
@@ -1419,10 +1421,10 @@ namespace Tools
             str = str.Replace("naj jednostavnij", "najjednostavnij");
             str = str.Replace("Naj jednostavnij", "Najjednostavnij");
 
-            // "nezna" becomes "ne zna" wherever it appears, including inside "neznam". So "neznam"
-            // is already "ne znam" when the next rule runs.
-            str = str.Replace("nezna", "ne zna");
-            str = str.Replace("Nezna", "Ne zna");
+            // "nezna" becomes "ne zna" in the verb's forms, including "neznam", but not in words
+            // such as "neznatan". So "neznam" is already "ne znam" when the next rule runs.
+            str = Regex.Replace(str, @"nezna(?=(m|š|mo|te|ju|jući)?\b)", "ne zna");
+            str = Regex.Replace(str, @"Nezna(?=(m|š|mo|te|ju|jući)?\b)", "Ne zna");
             str = str.Replace("neznam", "ne znam");
             str = str.Replace("Neznam", "Ne znam");
             str = str.Replace("nevjeruj", "ne vjeruj");
@@ -2202,8 +2204,8 @@ namespace Tools
             str = str.Replace("Пошиљаоц", "Пошиљалац");
             str = str.Replace("прецјени", "прецијени");
             str = str.Replace("Прецјени", "Прецијени");
-            str = str.Replace("предат", "предан");
-            str = str.Replace("Предат", "Предан");
+            str = Regex.Replace(str, @"предат(?=[ао]?\b)", "предан");
+            str = Regex.Replace(str, @"Предат(?=[ао]?\b)", "Предан");
             str = str.Replace("предплат", "претплат");
             str = str.Replace("Предплат", "Претплат");
             str = str.Replace("предплаћен", "претплаћен");
@@ -2220,8 +2222,8 @@ namespace Tools
             str = str.Replace("Претстража", "Предстража");
             str = str.Replace("презају", "прежу");
             str = str.Replace("Презају", "Прежу");
-            str = str.Replace("преза", "преже");
-            str = str.Replace("Преза", "Преже");
+            str = Regex.Replace(str, @"преза\b", "преже");
+            str = Regex.Replace(str, @"Преза\b", "Преже");
 
             str = str.Replace("примијењива", "примјењива");
             str = str.Replace("Примијењива", "Примјењива");
@@ -2371,8 +2373,8 @@ namespace Tools
 
             // "незна" runs before "незнам", so "незнам" has already become "не знам" when the next
             // rule runs.
-            str = str.Replace("незна", "не зна");
-            str = str.Replace("Незна", "Не зна");
+            str = Regex.Replace(str, @"незна(?=(м|ш|мо|те|ју|јући)?\b)", "не зна");
+            str = Regex.Replace(str, @"Незна(?=(м|ш|мо|те|ју|јући)?\b)", "Не зна");
             str = str.Replace("незнам", "не знам");
             str = str.Replace("Незнам", "Не знам");
             str = str.Replace("невјеруј", "не вјеруј");
