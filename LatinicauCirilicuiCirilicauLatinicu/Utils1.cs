@@ -13,8 +13,8 @@ namespace LatinicauCirilicuiCirilicauLatinicu
             // rez grows by concatenation on every character, so the time spent rises with the
             // square of the input length.
             string rez = "";
-            string dl = "";
-            string mr = "";
+            string slovo = "";
+            string slovoulatinici = "";
 
             for (int i = 0; i < latin.Length; i++)
             {
@@ -22,13 +22,13 @@ namespace LatinicauCirilicuiCirilicauLatinicu
                 // a one-character or empty input, Substring never reads past the end.
                 if (i < latin.Length - 1)
                 {
-                    dl = latin.Substring(i, 2);
+                    slovo = latin.Substring(i, 2);
                 }
                 else
                 {
-                    dl = latin.Substring(i, 1);
+                    slovo = latin.Substring(i, 1);
                 }
-                switch (dl)
+                switch (slovo)
                 {
 
                     // Two-character cases run first so a digraph becomes one Cyrillic letter; each
@@ -86,8 +86,8 @@ namespace LatinicauCirilicuiCirilicauLatinicu
                 }
                 // Only the first character of the pair is converted here; the second is read again
                 // on the next pass of the loop.
-                mr = dl.Substring(0, 1);
-                switch (mr)
+                slovoulatinici = slovo.Substring(0, 1);
+                switch (slovoulatinici)
                 {
                     case "a":
                         rez = rez + "а";
@@ -256,7 +256,7 @@ namespace LatinicauCirilicuiCirilicauLatinicu
                     // Any character with no listed Latin letter, such as a digit, space,
                     // punctuation or a letter that is already Cyrillic, is copied unchanged.
                     default:
-                        rez = rez + mr;
+                        rez = rez + slovoulatinici;
                         break;
                 }
             }
